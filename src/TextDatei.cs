@@ -30,8 +30,7 @@ class TextDatei
     
     public void Append(string sFilename, string sLines)
     {
-        // Uses the StreamWriter default encoding (UTF-8), unlike the other writers here.
-        System.IO.StreamWriter s = new System.IO.StreamWriter(sFilename, true);
+        System.IO.StreamWriter s = new System.IO.StreamWriter(sFilename, true, System.Text.Encoding.Default);
         s.Write(sLines);
         s.Close();
     }
@@ -71,7 +70,7 @@ class TextDatei
     public void WriteLine(string sFilename, int iLine, string sLines, bool bReplace)
     {
         string temp = "";
-        string[] zeilen = { "\r\n" };
+        string[] zeilen = { "\r\n", "\n" };
         
 
         if (File.Exists(sFilename))
@@ -81,7 +80,6 @@ class TextDatei
              s.Close();
         }
             
-        // Splits only on \r\n, so files with bare \n count as a single line.
         string[] asDatei = temp.Split(zeilen,StringSplitOptions.None);
          
         if (asDatei.Length >= iLine)

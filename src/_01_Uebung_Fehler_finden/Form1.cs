@@ -39,15 +39,14 @@ class string_b
 
     /// <summary>
     /// Returns the text strictly between the first occurrence of first and the first occurrence of
-    /// last, or null when last does not come after first. If first is missing, IndexOf gives -1 and
-    /// Substring throws.
+    /// last, or null when first is missing or last does not come after it.
     /// </summary>
     public string between(string first, string last)
     {
         string stringlast = "";
         int posfirst = Satz.IndexOf(first);
         int poslast = Satz.IndexOf(last);
-        if (poslast - posfirst > 0)
+        if (posfirst >= 0 && poslast - posfirst > 0)
         {
             stringlast = Satz.Substring(posfirst, poslast - posfirst);
             // Substring starts at first itself, so the marker is stripped here; this also removes
@@ -85,8 +84,7 @@ namespace _01_Uebung_Fehler_finden
             if (tempstring == Loesung)
             {
                 textBox_aufgabe.Text = "Alles Richtig!";
-                // The exact string "false" is what the loader keeps after removing only \n; a file
-                // with \r\n inside the markers leaves "false\r" and the flag is never flipped.
+                // The exact string "false" is what the loader keeps after removing \n and \r.
                 if (Loesen_der_aufgabe == "false")
                 {
                     button_loesen.Enabled = true;
@@ -108,10 +106,8 @@ namespace _01_Uebung_Fehler_finden
 
         private void button_ubung_laden_Click(object sender, EventArgs e)
         {
-            dialog_ubung_file.ShowDialog();
-            // FileName keeps its previous value when the dialog is cancelled, so a cancel after an
-            // earlier load reloads the same file.
-            if (dialog_ubung_file.FileName != "")
+            // Only a confirmed dialog loads; a cancel keeps the current exercise and typed text.
+            if (dialog_ubung_file.ShowDialog() == DialogResult.OK)
             {
                 button_loesen.Enabled = false;
                 this.Text = "Übung - " + dialog_ubung_file.FileName;
@@ -140,7 +136,7 @@ namespace _01_Uebung_Fehler_finden
                 // stays disabled and checking never writes the file.
                 if (!string.IsNullOrEmpty(Loesen_der_aufgabe))
                 {
-                    Loesen_der_aufgabe = Loesen_der_aufgabe.Replace("\n", "");
+                    Loesen_der_aufgabe = Loesen_der_aufgabe.Replace("\n", "").Replace("\r", "");
                     if (Loesen_der_aufgabe == "true")
                         button_loesen.Enabled = true;
                     else
