@@ -42,7 +42,7 @@ class TextDatei
     public string ReadLine(string sFilename, int iLine)
     {
         string temp = "";
-        float count = 0;
+        int count = 0;
         if (File.Exists(sFilename))
         {
             System.IO.StreamReader s = new System.IO.StreamReader(sFilename, System.Text.Encoding.Default);
