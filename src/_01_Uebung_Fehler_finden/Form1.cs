@@ -43,16 +43,16 @@ class string_b
     /// </summary>
     public string between(string first, string last)
     {
-        string stringlast = "";
+        string abschnitt = "";
         int posfirst = Satz.IndexOf(first);
         int poslast = Satz.IndexOf(last);
         if (posfirst >= 0 && poslast - posfirst > 0)
         {
-            stringlast = Satz.Substring(posfirst, poslast - posfirst);
+            abschnitt = Satz.Substring(posfirst, poslast - posfirst);
             // Substring starts at first itself, so the marker is stripped here; this also removes
             // any later copies of the marker inside the section.
-            stringlast = stringlast.Replace(first, "");
-            return stringlast;
+            abschnitt = abschnitt.Replace(first, "");
+            return abschnitt;
         }
         else
         {
@@ -75,7 +75,7 @@ namespace _01_Uebung_Fehler_finden
         private void button_ausgabe_Click(object sender, EventArgs e)
         {
             string tempstring = textBox_aufgabe.Text;
-            string wichtig = tempstring;
+            string eingabe = tempstring;
             tempstring = tempstring.Replace(" ", "");
             tempstring = tempstring.Replace("\n", "");
             tempstring = tempstring.Replace("\r", "");
@@ -88,19 +88,19 @@ namespace _01_Uebung_Fehler_finden
                 if (Loesen_der_aufgabe == "false")
                 {
                     button_loesen.Enabled = true;
-                    string tempstring2 = "";
+                    string dateiinhalt = "";
                     TextDatei oneFile = new TextDatei();
-                    tempstring2 = oneFile.ReadFile(DateiEinlesen);
+                    dateiinhalt = oneFile.ReadFile(DateiEinlesen);
                     // Persists the solved state by rewriting the marker in the file, so on the
                     // next load the solve button is enabled straight away.
-                    tempstring2 = tempstring2.Replace("+loesen-false-loesen+", "+loesen-true-loesen+");
-                    oneFile.WriteFile(DateiEinlesen, tempstring2);
+                    dateiinhalt = dateiinhalt.Replace("+loesen-false-loesen+", "+loesen-true-loesen+");
+                    oneFile.WriteFile(DateiEinlesen, dateiinhalt);
                 }
 
             }
             else
             {
-                textBox_aufgabe.Text = wichtig;
+                textBox_aufgabe.Text = eingabe;
             }
         }
 
@@ -113,25 +113,25 @@ namespace _01_Uebung_Fehler_finden
                 this.Text = "Übung - " + dialog_ubung_file.FileName;
                 DateiEinlesen = dialog_ubung_file.FileName;
                 TextDatei oneFile = new TextDatei();
-                string tempstring = oneFile.ReadFile(DateiEinlesen);
-                string_b temps = new string_b(tempstring);
-                Aufgabenstellung = temps.between("+aufgabenstellung-", "-aufgabenstellung+");
+                string dateiinhalt = oneFile.ReadFile(DateiEinlesen);
+                string_b satz_stellung = new string_b(dateiinhalt);
+                Aufgabenstellung = satz_stellung.between("+aufgabenstellung-", "-aufgabenstellung+");
                 if (Aufgabenstellung != null)
                     textBox_aufgabe_stellen.Text = Aufgabenstellung;
-                string_b temps2 = new string_b(tempstring);
+                string_b satz_loesung = new string_b(dateiinhalt);
                 // Taken before delzeichen so the solution can later be shown with its original
                 // layout.
-                loesung_unbearbeitet = temps2.between("+losung-", "-losung+");
-                temps2.delzeichen();
+                loesung_unbearbeitet = satz_loesung.between("+losung-", "-losung+");
+                satz_loesung.delzeichen();
                 // After delzeichen the markers have no spaces, which is why the same marker
                 // strings still match.
-                Loesung = temps2.between("+losung-", "-losung+");
-                string_b temps4 = new string_b(tempstring);
-                Aufgabe = temps4.between("+aufgabe-", "-aufgabe+");
+                Loesung = satz_loesung.between("+losung-", "-losung+");
+                string_b satz_aufgabe = new string_b(dateiinhalt);
+                Aufgabe = satz_aufgabe.between("+aufgabe-", "-aufgabe+");
                 if (Aufgabe != null)
                     textBox_aufgabe.Text = Aufgabe;
-                string_b temps3 = new string_b(tempstring);
-                Loesen_der_aufgabe = temps3.between("+loesen-", "-loesen+");
+                string_b satz_loesen = new string_b(dateiinhalt);
+                Loesen_der_aufgabe = satz_loesen.between("+loesen-", "-loesen+");
                 // When the flag section is missing, Loesen_der_aufgabe becomes null, the button
                 // stays disabled and checking never writes the file.
                 if (!string.IsNullOrEmpty(Loesen_der_aufgabe))
